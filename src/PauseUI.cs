@@ -74,6 +74,7 @@ public class PauseUI : MonoBehaviour {
 		if ("Resume".Equals (btnName)) {	//Resume game
 			Time.timeScale = 1;
 			qPause.SetActive(false);
+			GameR.SetGameState (preState);
 			GameR.SetSensitivityValue (GameR.sensitivityValue);
 			GameR.SetSmoothSpeed (GameR.smoothSpeed);
 

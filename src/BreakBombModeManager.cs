@@ -1,0 +1,9 @@
+public class BreakBombModeManager : GangsterQModeManager
+{
+	public static BreakBombModeManager breakBombModeManager;
+
+	void Awake()
+	{
+		breakBombModeManager = this;
+	}
+}

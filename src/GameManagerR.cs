@@ -1,0 +1,9 @@
+public class GameManagerR
+{
+	public int ydCount;
+
+	public void AddYDCount()
+	{
+		this.ydCount++;
+	}
+}

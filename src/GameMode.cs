@@ -1,0 +1,10 @@
+public enum GameMode
+{
+	ZombieMode,
+	CompetitiveMode,
+	KnifeMode,
+	EliteMode,
+	HostageRescue,
+	BreakBomb,
+	SniperMode
+}

@@ -1,0 +1,6 @@
+public enum GameState
+{
+	PLAY,
+	PAUSE,
+	PROGRESS
+}

@@ -1,0 +1,9 @@
+public class HostageRescueModeManager : GangsterQModeManager
+{
+	public static HostageRescueModeManager hostageRescueModeManager;
+
+	void Awake()
+	{
+		hostageRescueModeManager = this;
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class WeaponManagerR
+{
+	public GameObject curSelectedSubGun;
+
+	public GameObject getCurSelectedSubGun()
+	{
+		return this.curSelectedSubGun;
+	}
+}
