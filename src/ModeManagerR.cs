@@ -162,7 +162,6 @@ public class ModeManagerR
 		knifeModeActive = PreviewLabs.PlayerPrefs.GetBool(ModeActive+GameMode.KnifeMode, false);
 		sniperModeActive = PreviewLabs.PlayerPrefs.GetBool(ModeActive+GameMode.SniperMode, false);
 		zombieModeLevel = PreviewLabs.PlayerPrefs.GetInt(ZombieModeLevel, 1);
-		zombieModeLevel = 4;//debug
 	}
 	
 	public int getBombBreakModeLevel (int mapindex)

@@ -60,6 +60,7 @@ public class GameTests
 		Assert.Equal(new[] { true, true, false, false }, Enumerable.Range(1, 4).Select(i => GameR.mapManager.GetMapByIndex(i).isActive()));
 		Assert.Equal(20, PreviewLabs.PlayerPrefs.GetInt(ModeManagerR.ZombieModeLevel, 0));
 		GameR.modeManager.SetZombieModeLevel(40);
+		Assert.Equal(40, new ModeManagerR().zombieModeLevel);
 		Assert.All(Enumerable.Range(1, 4), i => Assert.True(GameR.mapManager.GetMapByIndex(i).isActive()));
 	}
 
