@@ -41,9 +41,9 @@ public class PauseUI : MonoBehaviour {
 		preState = GameR.gameState;
 
 		GameR.SetGameState (GameState.PAUSE);
-		sensitivity.value = (float)((GameR.sensitivityValue) * 0.5f - 0.1f);
+		sensitivity.value = GameR.sensitivityValue * 0.5f - 0.1f;
 		sensitivityValue.text=""+GameR.sensitivityValue;
-		smoothSpeedSlider.value = (float)(GameR.smoothSpeed * 0.5f - 0.1f);
+		smoothSpeedSlider.value = GameR.smoothSpeed * 0.5f - 0.1f;
 		smoothSpeedLabel.text=""+GameR.smoothSpeed;
 
 		PlayUI.playUIScript.ShowPlay (false);
@@ -55,13 +55,13 @@ public class PauseUI : MonoBehaviour {
 
 	//Sensitive value change
 	public void SensitivityChange(){
-		GameR.sensitivityValue = (float)((sensitivity.value + 0.1f) * 2f);
-		sensitivityValue.text = "" + GameR.sensitivityValue.ToString ("0.00");
+		GameR.sensitivityValue = (sensitivity.value + 0.1f) * 2f;
+		sensitivityValue.text = GameR.sensitivityValue.ToString ("0.00");
 	}
 
 	public void SmoothSpeedChange(){
-		GameR.smoothSpeed = (float)((smoothSpeedSlider.value + 0.1f) * 2f);
-		smoothSpeedLabel.text = "" + GameR.smoothSpeed.ToString ("0.00");
+		GameR.smoothSpeed = (smoothSpeedSlider.value + 0.1f) * 2f;
+		smoothSpeedLabel.text = GameR.smoothSpeed.ToString ("0.00");
 	}
 
 	//Pause ui button click response
