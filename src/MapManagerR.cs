@@ -9,17 +9,17 @@ public class MapManagerR
 
 	public ArrayList maps = new ArrayList();
 	
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 	
 	public int curMapIndex
 	{
 		get
 		{
-			return this.curMapIndex1;
+			return this.curMapIndexValue;
 		}
 		set
 		{
-			this.curMapIndex1 = value;
+			this.curMapIndexValue = value;
 		}
 	}
 
@@ -177,7 +177,7 @@ public class MapManagerR
 		}
 	}
 
-	public void setMapsRref(GameObject[] mapsO)
+	public void setMapsPref(GameObject[] mapsO)
 	{
 		for(int i = 0;i < mapsO.Length;i++)
 		{

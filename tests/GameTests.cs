@@ -39,7 +39,7 @@ public class GameTests
 	{
 		GameObject[] mapObjects = Enumerable.Range(1, 5).Select(i => new GameObject("Map" + i) { tag = "MAP" }).ToArray();
 		GameObject player = new GameObject("Player") { tag = "Player" };
-		GameR.mapManager.setMapsRref(mapObjects);
+		GameR.mapManager.setMapsPref(mapObjects);
 		Assert.Same(mapObjects[3], GameR.mapManager.GetMapByIndex(3).getPref());
 
 		GameR.mapManager.ClearAllMaps();
