@@ -189,7 +189,6 @@ public class MapManagerR
 
 	public int getZombieModeMap(int level)
 	{
-		int _level = (level - 1)%10;
-		return mapMaping[_level] + 1;
+		return mapMaping[(level - 1)%10] + 1;
 	}
 }
